@@ -1,0 +1,178 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace ObvaRel {
+    public class ImageListOnDisk : IDisposable {
+        string tempPath;
+        /// <summary>
+        /// Maps each list position to the number in its file names; Insert and RemoveAt shift
+        /// positions without renaming files.
+        /// </summary>
+        List<int> indexList;
+        /// <summary>
+        /// Next unused file number, only ever incremented, so a new file never overwrites one still
+        /// mapped; after three Adds and a RemoveAt it stays 3 while Count is 2.
+        /// </summary>
+        int imageCount;
+        public int Count() {
+            int count = this.indexList.Count;
+            return count;
+        }
+
+
+        private void save(int index, Image value){
+            Stream stream = null;
+
+            String path = null;
+            IFormatter formatter = new BinaryFormatter();
+
+            // File number 3 gives "<tempPath>\3_type_is_img"; FileMode.Create overwrites any
+            // earlier file of that number.
+            path = String.Format("{0}\\{1}_type_is_img",this.tempPath, index);
+
+            stream = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None);
+            formatter.Serialize(stream, value);
+
+            stream.Close();
+        }
+
+        private void saveImgProcLog(int index, ImgProcLog value){
+            Stream stream = null;
+
+            String path = null;
+            IFormatter formatter = new BinaryFormatter();
+
+            path = String.Format("{0}\\{1}_type_is_imglog",this.tempPath, index);
+
+            stream = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None);
+            formatter.Serialize(stream, value);
+
+            stream.Close();
+        }
+        private Image load(int index){
+            Stream stream = null;
+            Image value = null;
+
+            String path = null;            
+            IFormatter formatter = new BinaryFormatter();
+
+            path = String.Format("{0}\\{1}_type_is_img", this.tempPath, index);
+
+
+            stream  = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+            value = (Image) formatter.Deserialize(stream);
+
+            stream.Close();
+
+            return value;
+        }
+
+        private ImgProcLog loadImgProcLog(int index){
+            Stream stream = null;
+            ImgProcLog value = null;
+
+            String path = null;            
+            IFormatter formatter = new BinaryFormatter();
+
+            path = String.Format("{0}\\{1}_type_is_imglog", this.tempPath, index);
+
+
+            stream  = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+            value = (ImgProcLog) formatter.Deserialize(stream);
+
+            stream.Close();
+
+            return value;
+        }
+        public bool imageProcLogExisitence(int index){
+            String path = null;
+            path = String.Format("{0}\\{1}_type_is_imglog",this.tempPath, this.indexList[index]);
+            bool exists = System.IO.File.Exists(path);
+            return exists;
+        }
+
+        public Image loadImageAt(int index) {
+            Image value = load(this.indexList[index]);
+            return value;
+        }
+        public ImgProcLog loadImgProcLogAt(int index){
+            
+            // Not every image has a log, so a missing log file yields null.
+            if(imageProcLogExisitence(index) == true){
+                ImgProcLog value = loadImgProcLog(this.indexList[index]);
+                return value;
+            }else{
+                return null;
+            }
+        } 
+        
+        public void saveImageAt(int index, Image value) {
+            save(this.indexList[index], value);
+        }
+        public void saveImgProcLogAt(int index, ImgProcLog imlog){
+            this.saveImgProcLog(this.indexList[index],imlog);
+        }
+
+        /// <summary>
+        /// Saving before touching indexList leaves the list unchanged if writing fails.
+        /// </summary>
+        public void Add(Image image) {
+            save(this.imageCount, image);
+
+            this.indexList.Add(this.imageCount);
+            this.imageCount++;
+        }
+        public void Insert(int index, Image image) {
+            save(this.imageCount, image);
+
+            this.indexList.Insert(index, this.imageCount);
+            this.imageCount++;
+        }
+        public void InsertWithImgProcLog(int index, Image image, ImgProcLog imgProcLog){
+            // The log must be written under imageCount before Insert increments it, so image and
+            // log share a file number.
+            this.saveImgProcLog(imageCount, imgProcLog);
+            this.Insert(index,image);
+        }
+
+        public void RemoveAt(int index) {
+            // Only the mapping is dropped; the file stays in the folder until Dispose deletes it.
+            this.indexList.RemoveAt(index);
+        }
+        string GetTemporaryDirectory()
+        {
+            string tempDirectory = null;
+            tempDirectory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(tempDirectory);
+            String dirCache = tempDirectory;
+            return dirCache;
+        }
+       
+        public ImageListOnDisk(){
+            this.tempPath = GetTemporaryDirectory();
+            this.indexList = new List<int>();
+            this.imageCount = 0;
+        }
+        void DeleteTempDirectory() {
+            // Recursive, so the folder is removed together with every image and log file in it.
+            System.IO.Directory.Delete(tempPath, true);
+        }
+
+        protected virtual void Dispose(bool disposing){
+            if (disposing)
+            {
+                DeleteTempDirectory();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
