@@ -72,8 +72,8 @@ namespace ObvaRel
 		}
 
         /// <summary>
-        /// Only the listed extensions are accepted, and only in all-lower or all-upper case. A
-        /// mixed-case name such as ".Jpg" is silently skipped.
+        /// Only the listed extensions are accepted, whatever their case: a name such as ".Jpg" is
+        /// compared in lower case.
         /// </summary>
         private void loadImage(string filePath)
         {
@@ -87,7 +87,7 @@ namespace ObvaRel
  
                 FileStream fs = null;
 
-                    extention = System.IO.Path.GetExtension(filePath);
+                    extention = System.IO.Path.GetExtension(filePath).ToLowerInvariant();
                     if (string.Compare(extention, ".JPEG") != 0 &&
                         string.Compare(extention, ".JPG") != 0 &&
                         string.Compare(extention, ".jpg") != 0 &&
@@ -196,8 +196,8 @@ namespace ObvaRel
 
         /// <summary>
         /// Zoom doubles or halves zoomf. Zooming in stops once the displayed image reaches 4000
-        /// pixels on either side. Zooming out has no lower limit, so repeated halving can give
-        /// sizes that truncate to zero.
+        /// pixels on either side. Zooming out stops once a side of the displayed image is down to
+        /// one pixel, before it would truncate to zero.
         /// </summary>
         private void zoomInOut(bool zoomIn)
         {
@@ -213,7 +213,8 @@ namespace ObvaRel
             }
             else
             {
-                zoomf = zoomf / 2;
+                if (pictureBox1.Image.Width > 1 && pictureBox1.Image.Height > 1)
+                    zoomf = zoomf / 2;
 
             }
 
@@ -338,7 +339,10 @@ namespace ObvaRel
                 // This removal uses the same shifted index as the list view removal so the two
                 // lists stay aligned.
                 viewImageListOnDisk_.RemoveAt(tmp);
-            
+
+                // Selecting the moved page makes it the current one, so zoom, crop and undo act on
+                // it at its new place.
+                insertItem.Selected = true;
             }
         }
 
@@ -559,8 +563,8 @@ namespace ObvaRel
         }
 
         /// <summary>
-        /// The zoomed copy is clamped to 4000 pixels on each side. Because of this, above that size
-        /// the displayed aspect ratio and the crop mapping through zoomf no longer match the stored
+        /// The zoomed copy is kept within 4000 pixels on each side by lowering zoomf, so the
+        /// displayed aspect ratio and the crop mapping through zoomf keep matching the stored
         /// image. The drag origin is reset so that panning does not jump from a point on the
         /// previous image.
         /// </summary>
@@ -575,10 +579,12 @@ namespace ObvaRel
                 mouseDownY = 0;
                 newWidth = (int)((float)im.Width * zoomf);
                 newHeight = (int)((float)im.Height * zoomf);
-                if (newHeight > 4000)
-                    newHeight = 4000;
-                if (newWidth > 4000)
-                    newWidth = 4000;
+                if (newHeight > 4000 || newWidth > 4000)
+                {
+                    zoomf = Math.Min(4000f / im.Width, 4000f / im.Height);
+                    newWidth = (int)((float)im.Width * zoomf);
+                    newHeight = (int)((float)im.Height * zoomf);
+                }
 
                 // A new scaled bitmap is built on every call and replaces the previous one in the
                 // picture box. GC.Collect then reclaims the large replaced bitmaps without
@@ -889,9 +895,9 @@ namespace ObvaRel
 
 
 
-            // On the first crop of a page, a log is created with neutral adjustment values. Both
-            // undo slots hold the uncropped bitmap, so undo restores the image as it was before
-            // the crop.
+            // On the first crop of a page, a log is created with neutral adjustment values and the
+            // cropped page as its preImage. Both undo slots hold the uncropped bitmap, so undo
+            // restores the image as it was before the crop.
             if (viewImageListOnDisk_.imageProcLogExisitence(currentSelected) == false)
             {
                 ipl = new ImgProcLog();
@@ -904,7 +910,7 @@ namespace ObvaRel
                 ipl.h_times = 100;
                 ipl.v_times = 100;
 
-                ipl.preImage = imgBitCrop;
+                ipl.preImage = preImgBit3;
                 ipl.trimImageStack1 = imgBitCrop;
                 ipl.trimImageStack2 = imgBitCrop;
                 viewImageListOnDisk_.saveImgProcLogAt(currentSelected, ipl);
