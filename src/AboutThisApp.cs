@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ObvaRel
@@ -7,8 +8,9 @@ namespace ObvaRel
     {
         public AboutThisApp()
         {
+            AssemblyName name = typeof(AboutThisApp).Assembly.GetName();
             InitializeComponent();
-            label1.Text = string.Format("{0}\nVersion {1}", Application.ProductName, Application.ProductVersion);
+            label1.Text = string.Format("{0}\nVersion {1}", name.Name, name.Version);
         }
 
         private void button1_Click(object sender, EventArgs e)

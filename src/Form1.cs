@@ -484,8 +484,9 @@ namespace ObvaRel
 
             viewImageListOnDisk_.saveImageAt(imageIndex, image);
 
-            //show rotated image
+            //show rotated image, which becomes the page that zoom and crop act on
             setPictureBox(image);
+            currentSelected = imageIndex;
 
             // The thumbnail is addressed through the item's ImageIndex rather than its list
             // position, because after a drag those two no longer match.

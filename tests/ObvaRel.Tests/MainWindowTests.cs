@@ -138,6 +138,7 @@ namespace ObvaRel.Tests
         public void RotateOnePage_FromItsContextMenu()
         {
             OpenPages(new Size(30, 20), new Size(50, 40));
+            Select(0);
 
             PressOn(1);
             Call(form, "anticolockwise90ToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -145,6 +146,9 @@ namespace ObvaRel.Tests
             Assert.Equal(new Size(30, 20), PageSize(0));
             Assert.Equal(new Size(40, 50), PageSize(1));
             Assert.True(SameColour(Color.Black, ((Bitmap)Pages.loadImageAt(1)).GetPixel(0, 49)));
+            Crop(0, 0, 10, 10);
+            Assert.Equal(new Size(10, 10), PageSize(1));
+            Assert.Equal(new Size(30, 20), PageSize(0));
         }
 
         [Fact]
