@@ -126,8 +126,11 @@ namespace ObvaRel
                 {
                     if (components != null)
                         components.Dispose();
+                    // Mono's Application.Exit disposes a form that closing has already disposed,
+                    // and the page folder can be deleted only once.
                     if (viewImageListOnDisk_ != null)
                         viewImageListOnDisk_.Dispose();
+                    viewImageListOnDisk_ = null;
                 }
                 finally
                 {

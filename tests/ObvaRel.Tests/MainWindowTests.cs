@@ -244,6 +244,17 @@ namespace ObvaRel.Tests
         }
 
         [Fact]
+        public void Exit_DisposesTheWindowTwiceAsMonoDoes()
+        {
+            OpenPages(new Size(10, 10));
+
+            form.Dispose();
+            form.Dispose();
+
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
         public void About_ShowsNameAndVersion()
         {
             Call(form, "aboutThisApplicationToolStripMenuItem1_Click", null, EventArgs.Empty);
