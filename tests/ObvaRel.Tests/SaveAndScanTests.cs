@@ -102,6 +102,27 @@ namespace ObvaRel.Tests
             Assert.False(File.Exists(path));
         }
 
+        [Fact]
+        public void CreateTextFile_TesseractMissingLeavesNoFile()
+        {
+            OCRForm ocr = new OCRForm();
+            ocr.resultImageListOnDisk = Pages;
+            string path = Path.Combine(dir, "out.txt");
+            string searchPath = Environment.GetEnvironmentVariable("PATH");
+            OpenPages(new Size(20, 10));
+
+            Environment.SetEnvironmentVariable("PATH", dir);
+            try
+            {
+                Assert.StartsWith("OCR failed", (string)Call(ocr, "createTextFile", path));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", searchPath);
+            }
+            Assert.False(File.Exists(path));
+        }
+
         TwainForm Scanner(string folder)
         {
             Environment.SetEnvironmentVariable("OBVAREL_SCANNER_FOLDER", folder);
