@@ -53,11 +53,6 @@ namespace ObvaRel.Tests
             return (T)target.GetType().GetField(name, All).GetValue(target);
         }
 
-        protected static void Set(object target, string name, object value)
-        {
-            target.GetType().GetField(name, All).SetValue(target, value);
-        }
-
         protected ImageListOnDisk Pages { get { return Get<ImageListOnDisk>(form, "viewImageListOnDisk_"); } }
         protected ListView List { get { return Get<ListView>(form, "listView1"); } }
         protected PictureBox View { get { return Get<PictureBox>(form, "pictureBox1"); } }
