@@ -660,9 +660,16 @@ namespace ObvaRel
             }
         }
 
+        /// <summary>
+        /// Mono's shell-execute finds xdg-open for an address but never starts it, so under Mono
+        /// the address is handed to xdg-open directly.
+        /// </summary>
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://help.example/");
+            if (Type.GetType("Mono.Runtime") != null)
+                System.Diagnostics.Process.Start("xdg-open", "http://help.example/");
+            else
+                System.Diagnostics.Process.Start("http://help.example/");
         }
 
         private void aboutThisApplicationToolStripMenuItem1_Click(object sender, EventArgs e)

@@ -264,5 +264,28 @@ namespace ObvaRel.Tests
             Assert.Contains("1.0.0", Get<Label>(about, "label1").Text);
             about.Close();
         }
+
+        [Fact]
+        public void Help_HandsTheAddressToXdgOpen()
+        {
+            string record = Path.Combine(dir, "address");
+            string script = Path.Combine(dir, "xdg-open");
+            string path = Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > \"$0.tmp\" && mv \"$0.tmp\" " + record + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                Call(form, "helpToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+
+            for (int ii = 0; ii < 100 && !File.Exists(record); ii++)
+                System.Threading.Thread.Sleep(50);
+            Assert.Equal("http://help.example/", File.ReadAllText(record).Trim());
+        }
     }
 }
