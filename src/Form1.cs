@@ -257,6 +257,7 @@ namespace ObvaRel
                 stateStr = string.Format("Page:{0}", e.ItemIndex);
                 toolStripStatusLabel1.Text = stateStr;
                 currentSelected = e.ItemIndex;
+                toolStripButton9.Enabled = false;
             }
         }
 
@@ -458,6 +459,7 @@ namespace ObvaRel
                 listView1.Items.RemoveAt(index);
                 viewImageListOnDisk_.RemoveAt(index);
                 pictureBox1.Image = null;
+                toolStripButton9.Enabled = false;
             }
         }
 
@@ -487,6 +489,7 @@ namespace ObvaRel
             //show rotated image, which becomes the page that zoom and crop act on
             setPictureBox(image);
             currentSelected = imageIndex;
+            toolStripButton9.Enabled = false;
 
             // The thumbnail is addressed through the item's ImageIndex rather than its list
             // position, because after a drag those two no longer match.
@@ -954,7 +957,8 @@ namespace ObvaRel
 
         /// <summary>
         /// Restores the page from the undo slots saved by the last crop. The button is disabled
-        /// afterwards, so only one step of undo is available.
+        /// afterwards, and whenever another page is selected, rotated or deleted, so only one step
+        /// of undo is available, for the page just cropped.
         /// </summary>
         private void toolStripButton9_Click(object sender, EventArgs e)
         {

@@ -227,6 +227,18 @@ namespace ObvaRel.Tests
         }
 
         [Fact]
+        public void CropThenSelectAnotherPage_DisablesUndo()
+        {
+            OpenPages(new Size(30, 20), new Size(50, 40));
+            Select(0);
+            Crop(0, 0, 10, 10);
+
+            Select(1);
+
+            Assert.False(Get<ToolStripButton>(form, "toolStripButton9").Enabled);
+        }
+
+        [Fact]
         public void CropTwice_KeepsPreImageMatchingThePage()
         {
             OpenPages(new Size(60, 40));
