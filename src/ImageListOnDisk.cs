@@ -35,9 +35,14 @@ namespace ObvaRel {
             path = String.Format("{0}\\{1}_type_is_img",this.tempPath, index);
 
             stream = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None);
-            formatter.Serialize(stream, value);
-
-            stream.Close();
+            try
+            {
+                formatter.Serialize(stream, value);
+            }
+            finally
+            {
+                stream.Close();
+            }
         }
 
         private void saveImgProcLog(int index, ImgProcLog value){
@@ -49,9 +54,14 @@ namespace ObvaRel {
             path = String.Format("{0}\\{1}_type_is_imglog",this.tempPath, index);
 
             stream = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None);
-            formatter.Serialize(stream, value);
-
-            stream.Close();
+            try
+            {
+                formatter.Serialize(stream, value);
+            }
+            finally
+            {
+                stream.Close();
+            }
         }
         private Image load(int index){
             Stream stream = null;
@@ -64,9 +74,14 @@ namespace ObvaRel {
 
 
             stream  = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
-            value = (Image) formatter.Deserialize(stream);
-
-            stream.Close();
+            try
+            {
+                value = (Image) formatter.Deserialize(stream);
+            }
+            finally
+            {
+                stream.Close();
+            }
 
             return value;
         }
@@ -82,9 +97,14 @@ namespace ObvaRel {
 
 
             stream  = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
-            value = (ImgProcLog) formatter.Deserialize(stream);
-
-            stream.Close();
+            try
+            {
+                value = (ImgProcLog) formatter.Deserialize(stream);
+            }
+            finally
+            {
+                stream.Close();
+            }
 
             return value;
         }
@@ -133,10 +153,10 @@ namespace ObvaRel {
             this.imageCount++;
         }
         public void InsertWithImgProcLog(int index, Image image, ImgProcLog imgProcLog){
-            // The log must be written under imageCount before Insert increments it, so image and
-            // log share a file number.
-            this.saveImgProcLog(imageCount, imgProcLog);
+            // The log is written under the file number that Insert gave the image, so image and
+            // log share it, and an Insert that fails leaves no log behind for the next image.
             this.Insert(index,image);
+            this.saveImgProcLogAt(index, imgProcLog);
         }
 
         public void RemoveAt(int index) {
