@@ -20,7 +20,7 @@ namespace ObvaRel
             {
                 img = new Bitmap(w, h);
                 graphics = Graphics.FromImage(img);
-                graphics.FillRectangle(new SolidBrush(Color.White), 0, 0, w, h);
+                graphics.FillRectangle(Brushes.White, 0, 0, w, h);
 
             }
             finally
@@ -51,7 +51,7 @@ namespace ObvaRel
                 thumbnailHeight = 70;
                 thumbnail = new Bitmap(thumbnailWidth, thumbnailHeight);
                 graphics = Graphics.FromImage(thumbnail);
-                graphics.FillRectangle(new SolidBrush(Color.White), 0, 0, thumbnailWidth, thumbnailHeight);
+                graphics.FillRectangle(Brushes.White, 0, 0, thumbnailWidth, thumbnailHeight);
 
    
                 rate_w = (float)thumbnailWidth / (float)image.Width;
@@ -103,7 +103,18 @@ namespace ObvaRel
                         return;
                     fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
 
+                    try
+                    {
                         image = System.Drawing.Image.FromStream(fs);
+                    }
+                    catch (ArgumentException)
+                    {
+                        // A file that is no readable image is passed over, so a folder goes on
+                        // loading.
+                        fs.Close();
+                        MessageBox.Show(string.Format("Cannot read {0}", filePath));
+                        return;
+                    }
                         
                         if (image.Height > 4000 || image.Width > 4000)
                         {
@@ -567,10 +578,11 @@ namespace ObvaRel
         }
 
         /// <summary>
-        /// The zoomed copy is kept within 4000 pixels on each side by lowering zoomf, so the
-        /// displayed aspect ratio and the crop mapping through zoomf keep matching the stored
-        /// image. The drag origin is reset so that panning does not jump from a point on the
-        /// previous image.
+        /// The zoomed copy is kept within 4000 pixels on each side by lowering zoomf, and at least
+        /// one pixel by raising it, so the displayed aspect ratio and the crop mapping through
+        /// zoomf keep matching the stored image. The drag origin and the crop selection are reset
+        /// so that panning does not jump from a point on the previous image, and a crop cannot cut
+        /// a rectangle drawn on it.
         /// </summary>
         private void setPictureBox(Image im)
         {
@@ -581,6 +593,7 @@ namespace ObvaRel
             {
                 mouseDownX = 0;
                 mouseDownY = 0;
+                cropStartX = -1;
                 newWidth = (int)((float)im.Width * zoomf);
                 newHeight = (int)((float)im.Height * zoomf);
                 if (newHeight > 4000 || newWidth > 4000)
@@ -588,6 +601,12 @@ namespace ObvaRel
                     zoomf = Math.Min(4000f / im.Width, 4000f / im.Height);
                     newWidth = (int)((float)im.Width * zoomf);
                     newHeight = (int)((float)im.Height * zoomf);
+                }
+                if (newHeight < 1 || newWidth < 1)
+                {
+                    zoomf = Math.Max(1f / im.Width, 1f / im.Height);
+                    newWidth = Math.Max(1, (int)((float)im.Width * zoomf));
+                    newHeight = Math.Max(1, (int)((float)im.Height * zoomf));
                 }
 
                 // A new scaled bitmap is built on every call and replaces the previous one in the
@@ -806,7 +825,8 @@ namespace ObvaRel
 
                     // The rectangle is drawn straight onto the control, and the Refresh above
                     // erases the previous one. Any later repaint also erases it.
-                    pictureBox1.CreateGraphics().DrawRectangle(cropPen, cropStartX, cropStartY, cropWidth, cropHeight);
+                    using (Graphics graphics = pictureBox1.CreateGraphics())
+                        graphics.DrawRectangle(cropPen, cropStartX, cropStartY, cropWidth, cropHeight);
                 }
                 else
                 {
@@ -889,9 +909,10 @@ namespace ObvaRel
 
 
 
-            // A value of -1 means no rectangle has been dragged since selection mode was toggled
-            // or the last crop was applied, so there is nothing to cut.
-            if (cropStartX == -1)
+            // A value of -1 means no rectangle has been dragged since selection mode was toggled,
+            // the view was rebuilt or the last crop was applied, and a rectangle under one pixel of
+            // the page wide or high holds nothing: either way there is nothing to cut.
+            if (cropStartX == -1 || rect.Width == 0 || rect.Height == 0)
                return;
 
             //trim image
@@ -930,12 +951,14 @@ namespace ObvaRel
             }
             else
             {
-                // On a later crop, the same rectangle is also applied to the log's preImage so
-                // that it keeps matching the page. The previous preImage and the current uncropped
-                // bitmap are kept as the single level of undo.
+                // On a later crop, the same rectangle, scaled back by the log's Width % and
+                // Height %, is also applied to the log's preImage so that it keeps matching the
+                // page. The previous preImage and the current uncropped bitmap are kept as the
+                // single level of undo.
                 ipl2 = viewImageListOnDisk_.loadImgProcLogAt(currentSelected);
                 preImgBit2 = new Bitmap(ipl2.preImage);
-                imgBitmap = preImgBit2.Clone(rect, preImgBit2.PixelFormat);
+                imgBitmap = preImgBit2.Clone(new Rectangle(rect.X * 100 / ipl2.h_times, rect.Y * 100 / ipl2.v_times,
+                    Math.Max(1, rect.Width * 100 / ipl2.h_times), Math.Max(1, rect.Height * 100 / ipl2.v_times)), preImgBit2.PixelFormat);
 
                 ipl2.trimImageStack1 = ipl2.preImage;
                 ipl2.trimImageStack2 = imgBitCrop;

@@ -124,6 +124,20 @@ namespace ObvaRel.Tests
             Assert.Equal(new Size(40, 20), PageSize(0));
         }
 
+        [Fact]
+        public void CropResizedPage_CutsTheSameRegionOfPreImage()
+        {
+            OpenPages(new Size(60, 40));
+            PressOn(0);
+            Adjust("imageAdjToolStripMenuItem_Click", d => Get<NumericUpDown>(d, "widthUpDown").Value = 200);
+
+            Select(0);
+            Crop(80, 20, 120, 40);
+
+            Assert.Equal(new Size(40, 20), PageSize(0));
+            Assert.Equal(new Size(20, 20), Pages.loadImgProcLogAt(0).preImage.Size);
+        }
+
         static Bitmap Process(Bitmap source, Action<ImgProcLog> settings)
         {
             ImgProcLog log = new ImgProcLog();

@@ -50,6 +50,19 @@ namespace ObvaRel.Tests
             Write("b.png", 20, 10, Color.Red);
             Write("a.png", 10, 10, Color.Red);
             Write("c.png", 30, 10, Color.Red);
+            File.WriteAllText(Path.Combine(dir, "b2.png"), "no image");
+            int messages = 0;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form message in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    messages++;
+                    message.Close();
+                }
+            };
+            timer.Start();
 
             // The body of folderFToolStripMenuItem_Click after its folder dialog, run for two folders.
             for (int run = 0; run < 2; run++)
@@ -65,9 +78,11 @@ namespace ObvaRel.Tests
                 }
                 progress.Close();
             }
+            timer.Stop();
 
             Assert.Equal(new[] { 10, 20, 30, 10, 20, 30 }, Enumerable.Range(0, 6).Select(i => PageSize(i).Width));
             Assert.False(progress.Visible);
+            Assert.Equal(2, messages);
         }
 
         [Fact]
@@ -97,13 +112,15 @@ namespace ObvaRel.Tests
         [Fact]
         public void ZoomOut_StopsBeforeASideReachesZero()
         {
-            OpenPages(new Size(64, 8));
+            OpenPages(new Size(64, 8), new Size(4, 2));
             Select(0);
 
             for (int ii = 0; ii < 10; ii++)
                 Call(form, "zoomInOut", false);
 
             Assert.Equal(new Size(8, 1), View.Image.Size);
+            Select(1);
+            Assert.Equal(new Size(2, 1), View.Image.Size);
         }
 
         [Fact]
@@ -224,6 +241,21 @@ namespace ObvaRel.Tests
             Call(form, "toolStripButton9_Click", null, EventArgs.Empty);
             Assert.Equal(new Size(60, 40), PageSize(0));
             Assert.False(Get<ToolStripButton>(form, "toolStripButton9").Enabled);
+        }
+
+        [Fact]
+        public void Crop_ALineOrASelectionFromBeforeAZoomCutsNothing()
+        {
+            OpenPages(new Size(60, 40));
+            Select(0);
+
+            Crop(10, 10, 50, 10);
+            Call(form, "pictureBox1_MouseDown", View, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Call(form, "pictureBox1_MouseMove", View, new MouseEventArgs(MouseButtons.Left, 0, 60, 40, 0));
+            Call(form, "zoomInOut", false);
+            Call(form, "toolStripButton8_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new Size(60, 40), PageSize(0));
         }
 
         [Fact]
