@@ -566,7 +566,7 @@ namespace ObvaRel
 
         }
 
-        private void refreshThumbnai(int index)
+        private void refreshThumbnail(int index)
         {
             Image image = null;
             Image thumbnail = null;
@@ -635,13 +635,13 @@ namespace ObvaRel
                 Image image = null;
                 image = viewImageListOnDisk_.loadImageAt(index);
                 setPictureBox(image);
-                refreshThumbnai(index);
+                refreshThumbnail(index);
             }
             else 
             {
                 for (int ii = 0; ii < viewImageListOnDisk_.Count(); ii++)
                 {
-                    refreshThumbnai(ii);
+                    refreshThumbnail(ii);
                 }
             }
 
@@ -922,7 +922,7 @@ namespace ObvaRel
             setPictureBox(preImgBit3);
 
             viewImageListOnDisk_.saveImageAt(currentSelected, preImgBit3);
-            refreshThumbnai(currentSelected);
+            refreshThumbnail(currentSelected);
 
 
 
@@ -930,7 +930,7 @@ namespace ObvaRel
             // On the first crop of a page, a log is created with neutral adjustment values and the
             // cropped page as its preImage. Both undo slots hold the uncropped bitmap, so undo
             // restores the image as it was before the crop.
-            if (viewImageListOnDisk_.imageProcLogExisitence(currentSelected) == false)
+            if (viewImageListOnDisk_.imageProcLogExistence(currentSelected) == false)
             {
                 ipl = new ImgProcLog();
                 ipl.isApplyNoiseRemoval = false;
@@ -1001,7 +1001,7 @@ namespace ObvaRel
             ipl.preImage = tmp;
             setPictureBox(img);
             viewImageListOnDisk_.saveImgProcLogAt(currentSelected, ipl);
-            refreshThumbnai(currentSelected);
+            refreshThumbnail(currentSelected);
         }
     }
 }

@@ -108,7 +108,7 @@ namespace ObvaRel {
 
             return value;
         }
-        public bool imageProcLogExisitence(int index){
+        public bool imageProcLogExistence(int index){
             String path = null;
             path = String.Format("{0}\\{1}_type_is_imglog",this.tempPath, this.indexList[index]);
             bool exists = System.IO.File.Exists(path);
@@ -122,7 +122,7 @@ namespace ObvaRel {
         public ImgProcLog loadImgProcLogAt(int index){
             
             // Not every image has a log, so a missing log file yields null.
-            if(imageProcLogExisitence(index) == true){
+            if(imageProcLogExistence(index) == true){
                 ImgProcLog value = loadImgProcLog(this.indexList[index]);
                 return value;
             }else{
