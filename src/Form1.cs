@@ -758,18 +758,18 @@ namespace ObvaRel
 
         private void scannerSToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TwainForm ISTASForm = null;
-            ISTASForm = new TwainForm();
-            ISTASForm.loadImageFunction = new loadImageDelegate(loadImage);
-            ISTASForm.Show();
+            TwainForm twainForm = null;
+            twainForm = new TwainForm();
+            twainForm.loadImageFunction = new loadImageDelegate(loadImage);
+            twainForm.Show();
         }
 
         private void toolStripButton6_Click(object sender, EventArgs e)
         {
-            TwainForm ISTASForm = null;
-            ISTASForm = new TwainForm();
-            ISTASForm.loadImageFunction = new loadImageDelegate(loadImage);
-            ISTASForm.Show();
+            TwainForm twainForm = null;
+            twainForm = new TwainForm();
+            twainForm.loadImageFunction = new loadImageDelegate(loadImage);
+            twainForm.Show();
         }
 
         private void helpHToolStripMenuItem_Click(object sender, EventArgs e)
