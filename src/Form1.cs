@@ -877,19 +877,13 @@ namespace ObvaRel
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
             ImgProcLog ipl = null;
-            Bitmap imgBitCrop = null;
+            Bitmap uncroppedPage = null;
             ImgProcLog ipl2 = null;
-            Bitmap preImgBit2 = null;
-            Bitmap preImgBit3 = null;
+            Bitmap preImageBitmap = null;
+            Bitmap croppedPage = null;
             Rectangle rect = new Rectangle();
-            Bitmap imgBitmap = null;
+            Bitmap croppedPreImage = null;
             Image img = null;
-            imgBitCrop = null;
-            preImgBit3 = null;
-            ipl = null;
-            ipl2 = null;
-            preImgBit2 = null;
-            imgBitmap = null;
           
            
 
@@ -897,7 +891,7 @@ namespace ObvaRel
                 return;
 
             img = viewImageListOnDisk_.loadImageAt(currentSelected);
-            imgBitCrop = new Bitmap(img);
+            uncroppedPage = new Bitmap(img);
             // Crop coordinates are taken in the zoomed picture box space and divided by zoomf to
             // map them onto the stored image. For example, at zoomf 2 a selection starting at
             // (200, 100) with size 300x160 becomes the rectangle (100, 50, 150, 80) in the
@@ -916,12 +910,12 @@ namespace ObvaRel
                return;
 
             //trim image
-            preImgBit3 = imgBitCrop.Clone(rect, imgBitCrop.PixelFormat);
+            croppedPage = uncroppedPage.Clone(rect, uncroppedPage.PixelFormat);
 
 
-            setPictureBox(preImgBit3);
+            setPictureBox(croppedPage);
 
-            viewImageListOnDisk_.saveImageAt(currentSelected, preImgBit3);
+            viewImageListOnDisk_.saveImageAt(currentSelected, croppedPage);
             refreshThumbnail(currentSelected);
 
 
@@ -942,9 +936,9 @@ namespace ObvaRel
                 ipl.h_times = 100;
                 ipl.v_times = 100;
 
-                ipl.preImage = preImgBit3;
-                ipl.trimImageStack1 = imgBitCrop;
-                ipl.trimImageStack2 = imgBitCrop;
+                ipl.preImage = croppedPage;
+                ipl.trimImageStack1 = uncroppedPage;
+                ipl.trimImageStack2 = uncroppedPage;
                 viewImageListOnDisk_.saveImgProcLogAt(currentSelected, ipl);
                 toolStripButton9.Enabled = true;
 
@@ -956,14 +950,14 @@ namespace ObvaRel
                 // page. The previous preImage and the current uncropped bitmap are kept as the
                 // single level of undo.
                 ipl2 = viewImageListOnDisk_.loadImgProcLogAt(currentSelected);
-                preImgBit2 = new Bitmap(ipl2.preImage);
-                imgBitmap = preImgBit2.Clone(new Rectangle(rect.X * 100 / ipl2.h_times, rect.Y * 100 / ipl2.v_times,
-                    Math.Max(1, rect.Width * 100 / ipl2.h_times), Math.Max(1, rect.Height * 100 / ipl2.v_times)), preImgBit2.PixelFormat);
+                preImageBitmap = new Bitmap(ipl2.preImage);
+                croppedPreImage = preImageBitmap.Clone(new Rectangle(rect.X * 100 / ipl2.h_times, rect.Y * 100 / ipl2.v_times,
+                    Math.Max(1, rect.Width * 100 / ipl2.h_times), Math.Max(1, rect.Height * 100 / ipl2.v_times)), preImageBitmap.PixelFormat);
 
                 ipl2.trimImageStack1 = ipl2.preImage;
-                ipl2.trimImageStack2 = imgBitCrop;
+                ipl2.trimImageStack2 = uncroppedPage;
 
-                ipl2.preImage = imgBitmap;
+                ipl2.preImage = croppedPreImage;
                 viewImageListOnDisk_.saveImgProcLogAt(currentSelected, ipl2);
                 toolStripButton9.Enabled = true;
             }
