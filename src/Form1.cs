@@ -980,19 +980,16 @@ namespace ObvaRel
         private void toolStripButton9_Click(object sender, EventArgs e)
         {
             ImgProcLog ipl = null;
-            Image tmp = null;
             Image img = null;
-            img = null;
             
             ipl = viewImageListOnDisk_.loadImgProcLogAt(currentSelected);
-            tmp = ipl.trimImageStack1;
             img = ipl.trimImageStack2;
             toolStripButton9.Enabled = false;
 
 
             viewImageListOnDisk_.saveImageAt(currentSelected, img);
 
-            ipl.preImage = tmp;
+            ipl.preImage = ipl.trimImageStack1;
             setPictureBox(img);
             viewImageListOnDisk_.saveImgProcLogAt(currentSelected, ipl);
             refreshThumbnail(currentSelected);
