@@ -329,12 +329,12 @@ namespace ObvaRel
                 // The dragged item's index is read again after the insert. If the new copy went in
                 // before it, its position moved up by one, and that shifted index is the one that
                 // has to be removed from both lists.
-                int tmp = listView1.Items.IndexOf(dragItem);
-                listView1.Items.RemoveAt(tmp);
+                int shiftedIndex = listView1.Items.IndexOf(dragItem);
+                listView1.Items.RemoveAt(shiftedIndex);
 
-                // The image is cloned before the insert, so the removal at tmp does not take away
-                // the pixels the new slot depends on. Any processing log travels with the page so
-                // that crop and undo still work after the move.
+                // The image is cloned before the insert, so the removal at shiftedIndex does not
+                // take away the pixels the new slot depends on. Any processing log travels with the
+                // page so that crop and undo still work after the move.
                 image = (Image)viewImageListOnDisk_.loadImageAt(dragItemIndex).Clone();
                 loadedImgProcLog = viewImageListOnDisk_.loadImgProcLogAt(dragItemIndex);
                 if (loadedImgProcLog != null)
@@ -350,7 +350,7 @@ namespace ObvaRel
 
                 // This removal uses the same shifted index as the list view removal so the two
                 // lists stay aligned.
-                viewImageListOnDisk_.RemoveAt(tmp);
+                viewImageListOnDisk_.RemoveAt(shiftedIndex);
 
                 // Selecting the moved page makes it the current one, so zoom, crop and undo act on
                 // it at its new place.
@@ -393,8 +393,7 @@ namespace ObvaRel
                 a = Path.GetFileName(aPath);
                 b = Path.GetFileName(bPath);
 
-                int result = String.Compare(a, b, StringComparison.CurrentCulture);
-                return result;
+                return String.Compare(a, b, StringComparison.CurrentCulture);
             }
         }
 
@@ -832,14 +831,11 @@ namespace ObvaRel
                 {
                     //move the image
                     Point p = panel1.AutoScrollPosition;
-                    Point p2 = panel1.AutoScrollPosition;
-                    Point p3 = e.Location;
-                    Point p4 = e.Location;
 
                     // Panning moves the scroll position against the mouse's movement from the
                     // press point. AutoScrollPosition reads back negative, so it is negated before
                     // being set.
-                    Point sc = new Point(-p2.X - (p4.X - mouseDownX), -p.Y - (p3.Y - mouseDownY));
+                    Point sc = new Point(-p.X - (e.X - mouseDownX), -p.Y - (e.Y - mouseDownY));
                     panel1.AutoScrollPosition = sc;
 
                 }
