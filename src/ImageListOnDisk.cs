@@ -19,8 +19,7 @@ namespace ObvaRel {
         /// </summary>
         int imageCount;
         public int Count() {
-            int count = this.indexList.Count;
-            return count;
+            return this.indexList.Count;
         }
 
 
@@ -111,20 +110,17 @@ namespace ObvaRel {
         public bool imageProcLogExistence(int index){
             String path = null;
             path = String.Format("{0}\\{1}_type_is_imglog",this.tempPath, this.indexList[index]);
-            bool exists = System.IO.File.Exists(path);
-            return exists;
+            return System.IO.File.Exists(path);
         }
 
         public Image loadImageAt(int index) {
-            Image value = load(this.indexList[index]);
-            return value;
+            return load(this.indexList[index]);
         }
         public ImgProcLog loadImgProcLogAt(int index){
             
             // Not every image has a log, so a missing log file yields null.
             if(imageProcLogExistence(index) == true){
-                ImgProcLog value = loadImgProcLog(this.indexList[index]);
-                return value;
+                return loadImgProcLog(this.indexList[index]);
             }else{
                 return null;
             }
@@ -168,8 +164,7 @@ namespace ObvaRel {
             string tempDirectory = null;
             tempDirectory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(tempDirectory);
-            String dirCache = tempDirectory;
-            return dirCache;
+            return tempDirectory;
         }
        
         public ImageListOnDisk(){
