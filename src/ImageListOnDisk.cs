@@ -17,13 +17,13 @@ namespace ObvaRel {
         /// Next unused file number, only ever incremented, so a new file never overwrites one still
         /// mapped; after three Adds and a RemoveAt it stays 3 while Count is 2.
         /// </summary>
-        int imageCount;
+        int nextFileNumber;
         public int Count() {
             return this.indexList.Count;
         }
 
 
-        private void save(int index, Image value){
+        private void save(int fileNumber, Image value){
             Stream stream = null;
 
             String path = null;
@@ -31,7 +31,7 @@ namespace ObvaRel {
 
             // File number 3 gives "<tempPath>\3_type_is_img"; FileMode.Create overwrites any
             // earlier file of that number.
-            path = String.Format("{0}\\{1}_type_is_img",this.tempPath, index);
+            path = String.Format("{0}\\{1}_type_is_img",this.tempPath, fileNumber);
 
             stream = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None);
             try
@@ -44,13 +44,13 @@ namespace ObvaRel {
             }
         }
 
-        private void saveImgProcLog(int index, ImgProcLog value){
+        private void saveImgProcLog(int fileNumber, ImgProcLog value){
             Stream stream = null;
 
             String path = null;
             IFormatter formatter = new BinaryFormatter();
 
-            path = String.Format("{0}\\{1}_type_is_imglog",this.tempPath, index);
+            path = String.Format("{0}\\{1}_type_is_imglog",this.tempPath, fileNumber);
 
             stream = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.None);
             try
@@ -62,14 +62,14 @@ namespace ObvaRel {
                 stream.Close();
             }
         }
-        private Image load(int index){
+        private Image load(int fileNumber){
             Stream stream = null;
             Image value = null;
 
             String path = null;            
             IFormatter formatter = new BinaryFormatter();
 
-            path = String.Format("{0}\\{1}_type_is_img", this.tempPath, index);
+            path = String.Format("{0}\\{1}_type_is_img", this.tempPath, fileNumber);
 
 
             stream  = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -85,14 +85,14 @@ namespace ObvaRel {
             return value;
         }
 
-        private ImgProcLog loadImgProcLog(int index){
+        private ImgProcLog loadImgProcLog(int fileNumber){
             Stream stream = null;
             ImgProcLog value = null;
 
             String path = null;            
             IFormatter formatter = new BinaryFormatter();
 
-            path = String.Format("{0}\\{1}_type_is_imglog", this.tempPath, index);
+            path = String.Format("{0}\\{1}_type_is_imglog", this.tempPath, fileNumber);
 
 
             stream  = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -137,16 +137,16 @@ namespace ObvaRel {
         /// Saving before touching indexList leaves the list unchanged if writing fails.
         /// </summary>
         public void Add(Image image) {
-            save(this.imageCount, image);
+            save(this.nextFileNumber, image);
 
-            this.indexList.Add(this.imageCount);
-            this.imageCount++;
+            this.indexList.Add(this.nextFileNumber);
+            this.nextFileNumber++;
         }
         public void Insert(int index, Image image) {
-            save(this.imageCount, image);
+            save(this.nextFileNumber, image);
 
-            this.indexList.Insert(index, this.imageCount);
-            this.imageCount++;
+            this.indexList.Insert(index, this.nextFileNumber);
+            this.nextFileNumber++;
         }
         public void InsertWithImgProcLog(int index, Image image, ImgProcLog imgProcLog){
             // The log is written under the file number that Insert gave the image, so image and
@@ -170,7 +170,7 @@ namespace ObvaRel {
         public ImageListOnDisk(){
             this.tempPath = GetTemporaryDirectory();
             this.indexList = new List<int>();
-            this.imageCount = 0;
+            this.nextFileNumber = 0;
         }
         void DeleteTempDirectory() {
             // Recursive, so the folder is removed together with every image and log file in it.
