@@ -54,12 +54,12 @@ namespace ObvaRel
                 graphics.FillRectangle(Brushes.White, 0, 0, thumbnailWidth, thumbnailHeight);
 
    
-                rate_w = (float)thumbnailWidth / (float)image.Width;
-                rate_h = (float)thumbnailHeight / (float)image.Height;
+                rate_w = (float)thumbnailWidth / image.Width;
+                rate_h = (float)thumbnailHeight / image.Height;
                 rate = Math.Min(rate_w, rate_h);
-                rw = (float)image.Width * rate;
-                rh = (float)image.Height * rate;
-                graphics.DrawImage(image, ((float)thumbnailWidth - rw) / 2, ((float)thumbnailHeight - rh) / 2, rw, rh);
+                rw = image.Width * rate;
+                rh = image.Height * rate;
+                graphics.DrawImage(image, (thumbnailWidth - rw) / 2, (thumbnailHeight - rh) / 2, rw, rh);
 
 
             }
@@ -360,7 +360,7 @@ namespace ObvaRel
 
         private void listView1_ItemDrag(object sender, ItemDragEventArgs e)
         {
-            listView1.DoDragDrop(((ListViewItem)e.Item), DragDropEffects.Move);
+            listView1.DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
         private void listView1_DragEnter(object sender, DragEventArgs e)
@@ -433,7 +433,7 @@ namespace ObvaRel
         private void listView1_MouseDown(object sender, MouseEventArgs e)
         {
             ListViewItem item = null;
-            item = (System.Windows.Forms.ListViewItem)listView1.GetItemAt(e.X, e.Y);
+            item = listView1.GetItemAt(e.X, e.Y);
             int index = listView1.Items.IndexOf(item);
 
             selectedItemPosition.X = e.X;
@@ -462,7 +462,7 @@ namespace ObvaRel
         {
             int index;
             ListViewItem item = null;
-            item = (System.Windows.Forms.ListViewItem)listView1.GetItemAt(selectedItemPosition.X, selectedItemPosition.Y);
+            item = listView1.GetItemAt(selectedItemPosition.X, selectedItemPosition.Y);
             index = listView1.Items.IndexOf(item);
             if (index != -1)
             {
@@ -510,7 +510,7 @@ namespace ObvaRel
         private void clockwise90ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             ListViewItem item = null;
-            item = (System.Windows.Forms.ListViewItem)listView1.GetItemAt(selectedItemPosition.X, selectedItemPosition.Y);
+            item = listView1.GetItemAt(selectedItemPosition.X, selectedItemPosition.Y);
             int index = listView1.Items.IndexOf(item);
 
             rotateImage(index, true);
@@ -519,7 +519,7 @@ namespace ObvaRel
         private void anticolockwise90ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ListViewItem item = null;
-            item = (System.Windows.Forms.ListViewItem)listView1.GetItemAt(selectedItemPosition.X, selectedItemPosition.Y);
+            item = listView1.GetItemAt(selectedItemPosition.X, selectedItemPosition.Y);
             int index = listView1.Items.IndexOf(item);
 
             rotateImage(index, false);
@@ -593,19 +593,19 @@ namespace ObvaRel
                 mouseDownX = 0;
                 mouseDownY = 0;
                 cropStartX = -1;
-                newWidth = (int)((float)im.Width * zoomf);
-                newHeight = (int)((float)im.Height * zoomf);
+                newWidth = (int)(im.Width * zoomf);
+                newHeight = (int)(im.Height * zoomf);
                 if (newHeight > 4000 || newWidth > 4000)
                 {
                     zoomf = Math.Min(4000f / im.Width, 4000f / im.Height);
-                    newWidth = (int)((float)im.Width * zoomf);
-                    newHeight = (int)((float)im.Height * zoomf);
+                    newWidth = (int)(im.Width * zoomf);
+                    newHeight = (int)(im.Height * zoomf);
                 }
                 if (newHeight < 1 || newWidth < 1)
                 {
                     zoomf = Math.Max(1f / im.Width, 1f / im.Height);
-                    newWidth = Math.Max(1, (int)((float)im.Width * zoomf));
-                    newHeight = Math.Max(1, (int)((float)im.Height * zoomf));
+                    newWidth = Math.Max(1, (int)(im.Width * zoomf));
+                    newHeight = Math.Max(1, (int)(im.Height * zoomf));
                 }
 
                 // A new scaled bitmap is built on every call and replaces the previous one in the
@@ -650,7 +650,7 @@ namespace ObvaRel
         private void imageAdjToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ListViewItem item = null;
-            item = (System.Windows.Forms.ListViewItem)listView1.GetItemAt(selectedItemPosition.X, selectedItemPosition.Y);
+            item = listView1.GetItemAt(selectedItemPosition.X, selectedItemPosition.Y);
             int index = listView1.Items.IndexOf(item);
 
             imageDialog.resultImageListOnDisk = viewImageListOnDisk_;
@@ -892,10 +892,10 @@ namespace ObvaRel
             // map them onto the stored image. For example, at zoomf 2 a selection starting at
             // (200, 100) with size 300x160 becomes the rectangle (100, 50, 150, 80) in the
             // original.
-            rect.X = (int)((float)cropStartX / zoomf);
-            rect.Y = (int)((float)cropStartY / zoomf);
-            rect.Height = (int)((float)cropHeight / zoomf);
-            rect.Width = (int)((float)cropWidth / zoomf);
+            rect.X = (int)(cropStartX / zoomf);
+            rect.Y = (int)(cropStartY / zoomf);
+            rect.Height = (int)(cropHeight / zoomf);
+            rect.Width = (int)(cropWidth / zoomf);
 
 
 
